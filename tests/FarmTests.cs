@@ -22,7 +22,9 @@ public class FarmTests : GameTest
         Assert.Equal("50%", Shown("toy"));
         Host.Wait(0.1f);
         Assert.Equal(new[] { "0%", "49%", "49%", "0%" }, new[] { Shown("food"), Shown("toy"), Shown("bath"), Shown("sleep") });
-        Host.Wait(2.3f);
+        Host.Wait(2.2f);
+        Assert.Equal("49%", Shown("toy"));
+        Host.Wait(0.1f);
         Assert.Equal(new[] { "0%", "48%", "48%", "0%" }, new[] { Shown("food"), Shown("toy"), Shown("bath"), Shown("sleep") });
     }
 }
