@@ -50,7 +50,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            if (value == activeSelf || destroyed) return;
+            if (value == activeSelf) return;
             activeSelf = value;
             foreach (var component in components.ToList())
             {
