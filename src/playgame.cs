@@ -119,7 +119,7 @@ if(Application.loadedLevel>8){
 
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
-			#if UNITY_ANDROID || UNITY_ANDROID
+			#if UNITY_ANDROID
 			AdColony.ShowVideoAd(SaveManager.adcolonyid2);
 			#endif
 			Application.LoadLevel(0);
