@@ -125,13 +125,7 @@ namespace UnityEngine
 
     public class AudioSource : Component
     {
-        public bool isPlaying;
-
-        public void Play()
-        {
-            isPlaying = true;
-            System.Console.WriteLine("sound: " + gameObject.name);
-        }
+        public void Play() => System.Console.WriteLine("sound: " + gameObject.name);
     }
 
     public class SerializeField : System.Attribute
