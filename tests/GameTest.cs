@@ -24,4 +24,7 @@ public abstract class GameTest
     // What `show` prints for the object, or null where it isn't shown.
     protected static string Shown(string name) =>
         Host.Show().Where(line => line.StartsWith(name + ": ")).Select(line => line.Substring(name.Length + 2)).SingleOrDefault();
+
+    // The four meters as the farm shows them: food, toy, bath and sleep.
+    protected static string[] Meters() => new[] { Shown("food"), Shown("toy"), Shown("bath"), Shown("sleep") };
 }

@@ -89,7 +89,7 @@ public class HiddenObjectTests : GameTest
             Assert.Equal(13, Application.loadedLevel);
             var meters = new[] { "79%", "79%", "79%", "79%" };
             meters[optiontype - 1] = "99%";
-            Assert.Equal(meters, new[] { Shown("food"), Shown("toy"), Shown("bath"), Shown("sleep") });
+            Assert.Equal(meters, Meters());
         }
     }
 
